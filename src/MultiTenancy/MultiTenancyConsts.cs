@@ -1,7 +1,6 @@
 /*
  * Application-wide switch for ABP multi-tenancy, fixed on as a compile-time constant.
  */
-using Volo.Abp.MultiTenancy;
 
 namespace RenraTia.MultiTenancy;
 

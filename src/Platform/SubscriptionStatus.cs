@@ -7,5 +7,6 @@ public enum SubscriptionStatus
 {
     Active = 1,
     Expired = 2,
-    Cancelled = 3
+    Cancelled = 3,
+    Suspended = 4
 }
