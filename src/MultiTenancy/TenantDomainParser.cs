@@ -209,7 +209,11 @@ public static class TenantDomainParser
         if (string.IsNullOrWhiteSpace(label))
             return false;
 
-        return EntryLabels.TryGetValue(label!.Trim().ToLowerInvariant(), out entry);
+        if (EntryLabels.TryGetValue(label!.Trim().ToLowerInvariant(), out entry))
+            return true;
+
+        entry = TenantEntryType.Public;
+        return false;
     }
 
     // 入口 label 的「权威」标识符（反向映射 Admin→"admin"，保证 BuildHost 往返一致；
@@ -320,7 +324,7 @@ public static class TenantDomainParser
             var valueStart = keyIndex + redirectUriKey.Length;
             // The parameter value ends at the next '&' or '#', or at the end of the string.
             var end = current.IndexOfAny(new[] { '&', '#' }, valueStart);
-            var encoded = end > valueStart
+            var encoded = end >= 0
                 ? current[valueStart..end]
                 : current[valueStart..];
             // '+' is turned into %20 first because form encoding uses '+' for spaces and
