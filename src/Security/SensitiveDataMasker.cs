@@ -138,13 +138,14 @@ public static class SensitiveDataMasker
 
         var digits = KeepDigits(value);
         // Phone is chosen only when the value consists entirely of 11 or 12 digits; the ID check
-        // counts digits only, so other characters may also be present.
+        // counts digits only, so other characters may also be present, and 17 digits followed by
+        // a final check letter X also count as an 18-character ID.
         if (digits.Length == value.Length && digits.Length is 11 or 12)
         {
             return Phone(value);
         }
 
-        if (digits.Length is 15 or 18)
+        if (digits.Length is 15 or 18 || (digits.Length == 17 && value.Trim()[^1] is 'X' or 'x'))
         {
             return IdCard(value);
         }

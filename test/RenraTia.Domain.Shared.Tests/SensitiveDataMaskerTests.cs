@@ -39,6 +39,7 @@ public class SensitiveDataMaskerTests
     [InlineData("Auto", "bob@example.com", "b**@example.com")]
     [InlineData("Auto", "13812345678", "138****5678")]
     [InlineData("Auto", "110105194912310021", "110105********0021")]
+    [InlineData("Auto", "11010519491231002X", "110105********002X")]
     [InlineData("Auto", "138-1234-5678", "138-1234-5678")]
     [InlineData("Auto", " ", " ")]
     [InlineData("Phone", null, null)]
