@@ -157,12 +157,12 @@ public static class LoginRefLink
     /// scheme 缺省为 https，baseDomain 为空时返回 <c>/</c>。</summary>
     public static string BuildPlatformHomeUrl(string? scheme, string? baseDomain)
     {
-        var scheme2 = string.IsNullOrWhiteSpace(scheme) ? "https" : scheme.Trim().ToLowerInvariant();
+        var normalizedScheme = string.IsNullOrWhiteSpace(scheme) ? "https" : scheme.Trim().ToLowerInvariant();
         // Only spaces and slashes at the ends are removed, so a domain with a trailing slash still
         // gets exactly one slash after it. A blank domain gives the relative root whatever the
         // scheme.
         var domain = string.IsNullOrWhiteSpace(baseDomain) ? string.Empty : baseDomain.Trim().Trim('/');
-        return domain.Length == 0 ? "/" : $"{scheme2}://{domain}/";
+        return domain.Length == 0 ? "/" : $"{normalizedScheme}://{domain}/";
     }
 
     /// <summary>

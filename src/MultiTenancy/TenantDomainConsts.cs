@@ -108,14 +108,14 @@ public static class TenantDomainConsts
     public static string LegalizeDatabaseName(string? rawName)
     {
         // Null becomes an empty string, which later falls back to "tenant".
-        var t = (rawName ?? string.Empty).Trim().ToLowerInvariant();
+        var name = (rawName ?? string.Empty).Trim().ToLowerInvariant();
         // The prefix is compared in lowercase because the input was just lowercased, so
         // "RenraTia_Foo" and "renratia_foo" both become "foo", not "renratia_foo".
-        if (t.StartsWith(DatabaseNamePrefix.ToLowerInvariant(), StringComparison.Ordinal))
-            t = t[DatabaseNamePrefix.Length..];
+        if (name.StartsWith(DatabaseNamePrefix.ToLowerInvariant(), StringComparison.Ordinal))
+            name = name[DatabaseNamePrefix.Length..];
 
-        var sb = new System.Text.StringBuilder(t.Length);
-        foreach (var ch in t)
+        var sb = new System.Text.StringBuilder(name.Length);
+        foreach (var ch in name)
         {
             // ASCII capitals already arrive as lowercase after the invariant lowercasing, so only
             // lowercase letters and digits pass through unchanged.

@@ -235,9 +235,11 @@ public static class TenantDomainParser
     /// </summary>
     public static string BuildHost(TenantEntryType entry, string slug, string baseDomain)
     {
-        var bd = NormalizeHost(baseDomain);
-        var s = NormalizeHost(slug);
-        return entry == TenantEntryType.Public ? $"{s}.{bd}" : $"{GetEntryLabel(entry)}.{s}.{bd}";
+        var normalizedBaseDomain = NormalizeHost(baseDomain);
+        var normalizedSlug = NormalizeHost(slug);
+        return entry == TenantEntryType.Public
+            ? $"{normalizedSlug}.{normalizedBaseDomain}"
+            : $"{GetEntryLabel(entry)}.{normalizedSlug}.{normalizedBaseDomain}";
     }
 
     /// <summary>

@@ -73,8 +73,7 @@ public static class FileStorageProviderNames
     /// </summary>
     public static string ToDisplayName(string? name)
     {
-        var n = Normalize(name);
-        return n switch
+        return Normalize(name) switch
         {
             Database => "数据库",
             FileSystem => "本地磁盘",
