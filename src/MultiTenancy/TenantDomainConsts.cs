@@ -43,7 +43,7 @@ public static class TenantDomainConsts
     public const int ServerMaxLength = 253;
 
     /// <summary><c>MigrationDatabases.DatabaseName</c> 的最大长度（PostgreSQL 63）。</summary>
-    public const int DatabaseNameMaxLength = 63;
+    public const int DatabaseNameMaxLength = MaxDatabaseNameLength;
 
     /// <summary><c>MigrationDatabases.UserName</c> 的最大长度。</summary>
     public const int UserNameMaxLength = 128;

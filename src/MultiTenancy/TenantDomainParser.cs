@@ -444,6 +444,6 @@ public static class TenantDomainParser
     /// culture-invariant.
     /// </summary>
     static readonly Regex SlugRegex = new(
-        "^[a-z][a-z0-9-]{2,29}$",
+        TenantDomainConsts.SlugPattern,
         RegexOptions.Compiled | RegexOptions.CultureInvariant);
 }

@@ -12,7 +12,7 @@ namespace RenraTia.Platform;
 public static class InvoiceFileConsts
 {
     /// <summary>单文件上限（字节）= 10MB。</summary>
-    public const long MaxFileSizeBytes = 10 * 1024 * 1024;
+    public const long MaxFileSizeBytes = MaxFileSizeMb * 1024 * 1024;
 
     /// <summary>单文件上限（MB）——供前端展示 / 报错文案使用。</summary>
     public const int MaxFileSizeMb = 10;

@@ -26,7 +26,7 @@ public class LeaveApprovalChain
             IsEnabled = true,
             Steps =
             [
-                new LeaveApprovalStepConfig { Name = "审批" }
+                new LeaveApprovalStepConfig { Name = LeaveApprovalConsts.DefaultStepName }
             ]
         };
     }

@@ -22,7 +22,7 @@ public static class MetricSampleConsts
 
     /// <summary>按窗口时长选择聚合桶大小（分钟）：≤6 小时为 5；≤24 小时为 30；更长为 120。</summary>
     public static int ResolveBucketMinutes(int rangeHours) =>
-        rangeHours <= 6 ? 5 : rangeHours <= DefaultRangeHours ? 30 : 120;
+        rangeHours <= 6 ? IntervalMinutes : rangeHours <= DefaultRangeHours ? 30 : 120;
 
     /// <summary>可接受的窗口小时数（白名单；前端与服务端共用）。</summary>
     public static readonly int[] RangeHours = { 6, 24, 168 };

@@ -16,15 +16,15 @@ public static class NumberingRuleCatalog
     /// <summary>各业务线的默认前缀、位数与周期。</summary>
     public static readonly IReadOnlyList<NumberingRuleDescriptor> All =
     [
-        new("Student", "STU", 4, NumberingPeriod.None),
-        new("Course", "CRS", 4, NumberingPeriod.None),
-        new("CourseClass", "CLS", 4, NumberingPeriod.None),
-        new("Lesson", "LSN", 4, NumberingPeriod.None),
-        new("ConsumptionAdjust", "JTA", 4, NumberingPeriod.None),
-        new("EnrollmentOrder", "EO", 5, NumberingPeriod.Day),
-        new("EnrollmentRefund", "ER", 5, NumberingPeriod.Day),
-        new("SubscriptionOrder", "LN", 4, NumberingPeriod.Day),
-        new("ReviewTicket", "RVT", 4, NumberingPeriod.Day),
+        new(NumberingBizCodes.Student, "STU", 4, NumberingPeriod.None),
+        new(NumberingBizCodes.Course, "CRS", 4, NumberingPeriod.None),
+        new(NumberingBizCodes.CourseClass, "CLS", 4, NumberingPeriod.None),
+        new(NumberingBizCodes.Lesson, "LSN", 4, NumberingPeriod.None),
+        new(NumberingBizCodes.ConsumptionAdjust, "JTA", 4, NumberingPeriod.None),
+        new(NumberingBizCodes.EnrollmentOrder, "EO", 5, NumberingPeriod.Day),
+        new(NumberingBizCodes.EnrollmentRefund, "ER", 5, NumberingPeriod.Day),
+        new(NumberingBizCodes.SubscriptionOrder, "LN", 4, NumberingPeriod.Day),
+        new(NumberingBizCodes.ReviewTicket, "RVT", 4, NumberingPeriod.Day),
     ];
 
     /// <summary>按业务码查找规则；未知码返回 <c>null</c>，由调用方自行决定如何处理。</summary>
