@@ -195,7 +195,7 @@ public static class TenantDomainParser
     /// to 30 characters in total. "Acme" fails on case and "ab" fails as too short.
     /// </summary>
     public static bool IsValidSlug(string? slug) =>
-        !string.IsNullOrWhiteSpace(slug) && SlugRegex.IsMatch(slug!);
+        !string.IsNullOrWhiteSpace(slug) && SlugRegex.IsMatch(slug);
 
     public static string LegalizeDatabaseName(string? name) => TenantDomainConsts.LegalizeDatabaseName(name);
 
@@ -209,7 +209,7 @@ public static class TenantDomainParser
         if (string.IsNullOrWhiteSpace(label))
             return false;
 
-        if (EntryLabels.TryGetValue(label!.Trim().ToLowerInvariant(), out entry))
+        if (EntryLabels.TryGetValue(label.Trim().ToLowerInvariant(), out entry))
             return true;
 
         entry = TenantEntryType.Public;
@@ -314,7 +314,7 @@ public static class TenantDomainParser
         if (string.IsNullOrWhiteSpace(value))
             return null;
 
-        var current = value!.Trim();
+        var current = value.Trim();
         const string redirectUriKey = "redirect_uri=";
 
         for (var i = 0; i < 4; i++)
@@ -353,7 +353,7 @@ public static class TenantDomainParser
         // ".admin.acme.example.com", ".example.com"]. With an empty host the filter below is
         // skipped, so every base is added.
         var normalizedHost = NormalizeHost(host);
-        var domains = new System.Collections.Generic.List<string>();
+        var domains = new List<string>();
 
         if (normalizedHost.Length > 0)
             domains.Add("." + normalizedHost);
@@ -424,7 +424,7 @@ public static class TenantDomainParser
     };
 
     // 01 §8.1 仍独立保留的非业务基础设施主机
-    static readonly System.Collections.Generic.HashSet<string> InfraLabels =
+    static readonly HashSet<string> InfraLabels =
         new(System.StringComparer.Ordinal) { "ops", "auth", "api" };
 
     /// <summary>
