@@ -130,12 +130,12 @@ public static class TenantDomainConsts
         // Trimming here turns "--x--" into "x", and input made only of separators becomes empty.
         var body = sb.ToString().Trim('_');
         if (body.Length == 0) body = "tenant";
-        // With the 10-character prefix, the body may hold at most 53 characters.
+        // With the 9-character prefix, the body may hold at most 54 characters.
         var maxBodyLen = MaxDatabaseNameLength - DatabaseNamePrefix.Length;
         if (body.Length > maxBodyLen)
         {
             // Cutting can leave trailing underscores, which are trimmed, so a 60-character body
-            // whose 53rd character is an underscore ends up 52 characters or shorter.
+            // whose 54th character is an underscore ends up 53 characters or shorter.
             body = body[..maxBodyLen].TrimEnd('_');
             if (body.Length == 0) body = "tenant";
         }
